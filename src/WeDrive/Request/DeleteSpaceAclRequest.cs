@@ -1,6 +1,6 @@
 namespace VelraTro.Wechat.Work.WeDrive.Request
 {
-    public class DeleteSpaceAclRequest : BaseSpaceIdRequest
+    public class DeleteSpaceAclRequest : AddSpaceAclRequest
     {
     }
 }
