@@ -11,7 +11,7 @@ public class AuthTests(StandInServer server) : IClassFixture<StandInServer>
     public async Task GetAccessTokenAsync_issues_a_token_and_caches_it_under_the_corp_id()
     {
         var cache = new RecordingCache();
-        var token = await StandInServer.CreateClient(server, cache).GetAccessTokenAsync();
+        var token = await StandInServer.CreateWechatWorkClient(server, cache).GetAccessTokenAsync();
 
         Assert.False(string.IsNullOrWhiteSpace(token));
         Assert.Equal(token, cache.Values["WechatWorkAccessToken:" + server.Corp["CorpId"]]);
@@ -38,7 +38,7 @@ public class AuthTests(StandInServer server) : IClassFixture<StandInServer>
     [Fact]
     public async Task A_second_call_reuses_the_cached_token()
     {
-        var client = StandInServer.CreateClient(server);
+        var client = StandInServer.CreateWechatWorkClient(server);
 
         Assert.Equal(await client.GetAccessTokenAsync(), await client.GetAccessTokenAsync());
     }
@@ -49,7 +49,7 @@ public class AuthTests(StandInServer server) : IClassFixture<StandInServer>
         var cache = new RecordingCache();
         cache.Values["WechatWorkAccessToken:" + server.Corp["CorpId"]] = " ";
 
-        var token = await StandInServer.CreateClient(server, cache).GetAccessTokenAsync();
+        var token = await StandInServer.CreateWechatWorkClient(server, cache).GetAccessTokenAsync();
 
         Assert.False(string.IsNullOrWhiteSpace(token));
         Assert.Single(cache.Expirations);
@@ -63,7 +63,7 @@ public class AuthTests(StandInServer server) : IClassFixture<StandInServer>
         using var shortLived = server.WithWebHostBuilder(host => host.UseSetting("Corp:TokenExpiresIn", expiresIn.ToString()));
         var cache = new RecordingCache();
 
-        await StandInServer.CreateClient(shortLived, cache).GetAccessTokenAsync();
+        await StandInServer.CreateWechatWorkClient(shortLived, cache).GetAccessTokenAsync();
 
         Assert.Equal(TimeSpan.FromSeconds(expected), Assert.Single(cache.Expirations));
     }
@@ -79,7 +79,7 @@ public class AuthTests(StandInServer server) : IClassFixture<StandInServer>
         if (corpSecret != null) settings["WechatWork:CorpSecret"] = corpSecret;
         var cache = new RecordingCache();
 
-        var error = await Assert.ThrowsAsync<ArgumentNullException>(() => StandInServer.CreateClient(server, cache, settings).GetAccessTokenAsync());
+        var error = await Assert.ThrowsAsync<ArgumentNullException>(() => StandInServer.CreateWechatWorkClient(server, cache, settings).GetAccessTokenAsync());
 
         Assert.Equal(paramName, error.ParamName);
         Assert.Empty(cache.Expirations);
@@ -88,7 +88,7 @@ public class AuthTests(StandInServer server) : IClassFixture<StandInServer>
     [Fact]
     public async Task A_wrong_secret_gets_no_token_and_the_next_call_reports_the_servers_error()
     {
-        var client = StandInServer.CreateClient(server, settings: new() { ["WechatWork:CorpId"] = server.Corp["CorpId"], ["WechatWork:CorpSecret"] = "wrong" });
+        var client = StandInServer.CreateWechatWorkClient(server, settings: new() { ["WechatWork:CorpId"] = server.Corp["CorpId"], ["WechatWork:CorpSecret"] = "wrong" });
 
         Assert.Null(await client.GetAccessTokenAsync());
         Assert.NotEqual(0, (await client.QueryAppPermissionsAsync()).ErrCode);

@@ -22,12 +22,12 @@ public class StandInServer : WebApplicationFactory<Program>
     /// <summary>
     /// 使用正确企业配置的客户端
     /// </summary>
-    public IWechatWorkClient Client => _client ??= CreateClient(this);
+    public IWechatWorkClient Client => _client ??= CreateWechatWorkClient(this);
 
     /// <summary>
     /// 像示例那样注册并取出客户端：配置、内存缓存（或给定的缓存）与 AddWechatWork，HTTP 请求交给进程内的替身服务器
     /// </summary>
-    public static IWechatWorkClient CreateClient(WebApplicationFactory<Program> server, ICache cache = null, Dictionary<string, string> settings = null)
+    public static IWechatWorkClient CreateWechatWorkClient(WebApplicationFactory<Program> server, ICache cache = null, Dictionary<string, string> settings = null)
     {
         var corp = server.Services.GetRequiredService<IConfiguration>().GetSection("Corp");
         settings ??= new() { ["WechatWork:CorpId"] = corp["CorpId"], ["WechatWork:CorpSecret"] = corp["CorpSecret"] };
