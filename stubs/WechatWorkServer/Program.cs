@@ -58,8 +58,8 @@ Post("agent/get_admin_list", (b, r) => new JsonObject
 Post("wedrive/space_create", (b, r) =>
 {
     var space = new Space { Id = NewId("s"), Name = Text(b, "space_name"), SubType = Number(b, "space_sub_type") };
-    if (b["auth_info"] is JsonObject first)
-        space.Members.Add(first.DeepClone());
+    if (b["auth_info"] != null)
+        AddMembers(space.Members, b);
     spaces[space.Id] = space;
     return new JsonObject { ["spaceid"] = space.Id };
 });
@@ -379,16 +379,11 @@ static byte[] Base64(string text)
     }
 }
 
-static IEnumerable<string> Ids(JsonObject b) => b["fileid"] switch
-{
-    JsonArray { Count: > 0 } list => list.Select(n => (string)n),
-    JsonValue v when v.TryGetValue(out string id) => [id],
-    _ => throw new ApiError("fileid missing"),
-};
+static IEnumerable<string> Ids(JsonObject b) => b["fileid"] as JsonArray is { Count: > 0 } list ? list.Select(n => (string)n) : throw new ApiError("fileid must be a non-empty list");
 
 static JsonArray Items(IEnumerable<StoredFile> list) => new(list.Select(f => (JsonNode)f.ToInfo()).ToArray());
 
-static JsonArray AuthInfo(JsonObject b) => b["auth_info"] as JsonArray is { Count: > 0 } list ? list : throw new ApiError("auth_info missing");
+static JsonArray AuthInfo(JsonObject b) => b["auth_info"] as JsonArray is { Count: > 0 } list ? list : throw new ApiError("auth_info must be a non-empty list");
 
 // 同一类型且同一 userid/departmentid 的成员视为同一成员
 static string MemberKey(JsonNode m) => $"{m["type"]}|{m["userid"]}|{m["departmentid"]}";

@@ -16,7 +16,7 @@ public class FileTests(StandInServer server) : IClassFixture<StandInServer>
     private async Task<string> CreateSpaceAsync() => (await Client.WeDriveCreateSpaceAsync(new CreateSpaceRequest
     {
         SpaceName = "文件",
-        AuthInfo = new AuthInfo { Type = 1, UserId = "zhangsan", Auth = 7 },
+        AuthInfo = [new AuthInfo { Type = 1, UserId = "zhangsan", Auth = 7 }],
     })).SpaceId;
 
     private async Task<string> UploadAsync(string spaceId, string fatherId, string name, string text) => (await Client.WeDriveUploadFileAsync(new UploadFileRequest
@@ -137,12 +137,14 @@ public class FileTests(StandInServer server) : IClassFixture<StandInServer>
         var folderId = await CreateFolderAsync(spaceId);
         var fileId = await UploadAsync(spaceId, spaceId, "a.txt", "new");
         var oldId = await UploadAsync(spaceId, folderId, "a.txt", "old");
+        var otherId = await UploadAsync(spaceId, spaceId, "b.txt", "other");
 
-        var refused = await Client.WeDriveMoveFileAsync(new MoveFileRequest { FileId = fileId, FatherId = folderId, Replace = false });
-        var moved = await Client.WeDriveMoveFileAsync(new MoveFileRequest { FileId = fileId, FatherId = folderId, Replace = true });
+        var refused = await Client.WeDriveMoveFileAsync(new MoveFileRequest { FileId = [fileId], FatherId = folderId, Replace = false });
+        var moved = await Client.WeDriveMoveFileAsync(new MoveFileRequest { FileId = [fileId, otherId], FatherId = folderId, Replace = true });
 
         Assert.NotEqual(0, refused.ErrCode);
-        Assert.Equal(folderId, Assert.Single(moved.FileList.Item).FatherId);
+        Assert.All(moved.FileList.Item, item => Assert.Equal(folderId, item.FatherId));
+        Assert.Equal(2, moved.FileList.Item.Count());
         Assert.Equal(folderId, (await InfoAsync(fileId)).FatherId);
         Assert.Null(await InfoAsync(oldId));
     }

@@ -11,7 +11,7 @@ public class SpaceTests(StandInServer server) : IClassFixture<StandInServer>
     {
         SpaceName = "项目资料",
         SpaceSubType = 1,
-        AuthInfo = new AuthInfo { Type = 1, UserId = "zhangsan", Auth = 7 },
+        AuthInfo = [new AuthInfo { Type = 1, UserId = "zhangsan", Auth = 7 }],
     })).SpaceId;
 
     private async Task<SpaceInfo> InfoAsync(string spaceId) => (await Client.WeDriveGetSpaceInfoAsync(new SpaceInfoRequest { SpaceId = spaceId })).SpaceInfo;
@@ -23,7 +23,7 @@ public class SpaceTests(StandInServer server) : IClassFixture<StandInServer>
     });
 
     [Fact]
-    public async Task WeDriveCreateSpaceAsync_returns_a_spaceid_and_reports_a_blank_name()
+    public async Task WeDriveCreateSpaceAsync_returns_a_spaceid_keeps_each_member_and_reports_a_blank_name()
     {
         Assert.False(string.IsNullOrEmpty(await CreateSpaceAsync()));
 
@@ -31,6 +31,13 @@ public class SpaceTests(StandInServer server) : IClassFixture<StandInServer>
 
         Assert.NotEqual(0, blank.ErrCode);
         Assert.Null(blank.SpaceId);
+
+        var twoMembers = await Client.WeDriveCreateSpaceAsync(new CreateSpaceRequest
+        {
+            SpaceName = "两人",
+            AuthInfo = [new AuthInfo { Type = 1, UserId = "zhangsan", Auth = 7 }, new AuthInfo { Type = 2, DepartmentId = 3, Auth = 1 }],
+        });
+        Assert.Equal(2, (await InfoAsync(twoMembers.SpaceId)).AuthList.AuthInfo.Count());
     }
 
     [Fact]

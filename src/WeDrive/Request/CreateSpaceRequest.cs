@@ -1,5 +1,6 @@
 using VelraTro.Wechat.Work.WeDrive.Model;
 using Newtonsoft.Json;
+using System.Collections.Generic;
 using System.Text.Json.Serialization;
 
 namespace VelraTro.Wechat.Work.WeDrive.Request
@@ -12,7 +13,7 @@ namespace VelraTro.Wechat.Work.WeDrive.Request
 
         [JsonPropertyName("auth_info")]
         [JsonProperty("auth_info")]
-        public AuthInfo AuthInfo { get; set; }
+        public IEnumerable<AuthInfo> AuthInfo { get; set; }
 
         [JsonPropertyName("space_sub_type")]
         [JsonProperty("space_sub_type")]

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using System.Collections.Generic;
 using System.Text.Json.Serialization;
 
 namespace VelraTro.Wechat.Work.WeDrive.Request
@@ -15,6 +16,6 @@ namespace VelraTro.Wechat.Work.WeDrive.Request
 
         [JsonPropertyName("fileid")]
         [JsonProperty("fileid")]
-        public virtual string FileId { get; set; }
+        public virtual IEnumerable<string> FileId { get; set; }
     }
 }
