@@ -14,6 +14,7 @@ public class AgentInfo
     /// 授权方应用id
     /// </summary>
     [JsonPropertyName("agentid")]
+    [JsonProperty("agentid")]
     public virtual long AgentId { get; set; }
 
     /// <summary>
