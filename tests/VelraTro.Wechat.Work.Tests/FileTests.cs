@@ -143,8 +143,7 @@ public class FileTests(StandInServer server) : IClassFixture<StandInServer>
         var moved = await Client.WeDriveMoveFileAsync(new MoveFileRequest { FileId = [fileId, otherId], FatherId = folderId, Replace = true });
 
         Assert.NotEqual(0, refused.ErrCode);
-        Assert.All(moved.FileList.Item, item => Assert.Equal(folderId, item.FatherId));
-        Assert.Equal(2, moved.FileList.Item.Count());
+        Assert.Equal([folderId, folderId], moved.FileList.Item.Select(f => f.FatherId));
         Assert.Equal(folderId, (await InfoAsync(fileId)).FatherId);
         Assert.Null(await InfoAsync(oldId));
     }
