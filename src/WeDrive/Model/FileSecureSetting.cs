@@ -7,7 +7,7 @@ namespace VelraTro.Wechat.Work.WeDrive.Model
     {
         [JsonPropertyName("enable_readonly_copy")]
         [JsonProperty("enable_readonly_copy")]
-        public virtual bool EnableCorpInternal { get; set; }
+        public virtual bool EnableReadonlyCopy { get; set; }
 
         [JsonPropertyName("modify_only_by_admin")]
         [JsonProperty("modify_only_by_admin")]
