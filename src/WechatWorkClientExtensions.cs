@@ -41,11 +41,9 @@ public static class WechatWorkClientExtensions
 
         // Apart from cancellation, the token is the only input, so which app's visibility comes
         // back is decided entirely by the credentials the token was issued for.
-        var data = await authApi.QueryAppPermissionsAsync(accessToken, cancellationToken);
-
         // The response is returned as received, with no error-code check, so callers must inspect
         // it themselves.
-        return data;
+        return await authApi.QueryAppPermissionsAsync(accessToken, cancellationToken);
     }
 
     /// <summary>
@@ -63,9 +61,7 @@ public static class WechatWorkClientExtensions
 
         // The same cancellation token covers both the token fetch above and this call, so
         // cancelling stops whichever step is running.
-        var data = await authApi.GetApplicationAdminsAsync(accessToken, cancellationToken);
-
-        return data;
+        return await authApi.GetApplicationAdminsAsync(accessToken, cancellationToken);
     }
 
     #endregion 权限管理相关
@@ -90,9 +86,7 @@ public static class WechatWorkClientExtensions
 
         // The request goes through without checks; any validation happens in CreateSpaceAsync or
         // at the server. The returned SpaceId is nullable and may be absent in an error response.
-        var data = await weDriveApi.CreateSpaceAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.CreateSpaceAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -109,9 +103,7 @@ public static class WechatWorkClientExtensions
 
         // Renaming yields only a DefaultResponse, so the new name is not echoed back; confirming
         // it takes a separate WeDriveGetSpaceInfoAsync call.
-        var data = await weDriveApi.RenameSpaceAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.RenameSpaceAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -128,9 +120,7 @@ public static class WechatWorkClientExtensions
         // read per space, not one for the whole batch.
         string accessToken = await client.GetAccessTokenAsync(cancellationToken);
 
-        var data = await weDriveApi.DismissSpaceAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.DismissSpaceAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -147,9 +137,7 @@ public static class WechatWorkClientExtensions
 
         // Takes the same SpaceInfoRequest as WeDriveGetSpaceFullInfoAsync; the two differ only in
         // the API method called and the response type produced.
-        var data = await weDriveApi.GetSpaceInfoAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.GetSpaceInfoAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -166,9 +154,7 @@ public static class WechatWorkClientExtensions
 
         // Adding collaborators is a separate call from removing them, each with its own request
         // type; the wrapper adds only the token.
-        var data = await weDriveApi.AddSpaceAclAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.AddSpaceAclAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -185,9 +171,7 @@ public static class WechatWorkClientExtensions
 
         // Counterpart of WeDriveAddSpaceAclAsync, so adds and removals for one space are never
         // combined into a single request here.
-        var data = await weDriveApi.DeleteSpaceAclAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.DeleteSpaceAclAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -204,9 +188,7 @@ public static class WechatWorkClientExtensions
 
         // Space-level settings only; files have their own pair of setting calls,
         // WeDriveSettingFileAsync and WeDriveSettingFileSecureAsync.
-        var data = await weDriveApi.SettingSpaceAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.SettingSpaceAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -223,9 +205,7 @@ public static class WechatWorkClientExtensions
 
         // Space share links come back in ShareSpaceResponse, a different type from the
         // ShareFileResponse used for files.
-        var data = await weDriveApi.ShareSpaceAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.ShareSpaceAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -242,9 +222,7 @@ public static class WechatWorkClientExtensions
 
         // One SpaceInfoRequest object can be reused for this call and for
         // WeDriveGetSpaceInfoAsync.
-        var data = await weDriveApi.GetSpaceFullInfoAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.GetSpaceFullInfoAsync(accessToken, request, cancellationToken);
     }
 
     #endregion 空间操作
@@ -265,9 +243,7 @@ public static class WechatWorkClientExtensions
 
         // Exactly one API call per invocation with no looping, so if the server splits a listing,
         // fetching the rest is up to the caller.
-        var data = await weDriveApi.GetFileListAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.GetFileListAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -284,9 +260,7 @@ public static class WechatWorkClientExtensions
 
         // Single-request upload. It returns the same UploadFileResponse type as
         // WeDriveUploadFileFinishAsync, so both upload paths end in a result of the same shape.
-        var data = await weDriveApi.UploadFileAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.UploadFileAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -304,9 +278,7 @@ public static class WechatWorkClientExtensions
         // First of the three chunked-upload calls: init, then one part call per chunk, then
         // finish. The init response is not stored here, so the caller must carry whatever links
         // the steps into each later request.
-        var data = await weDriveApi.UploadFileInitAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.UploadFileInitAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -323,9 +295,7 @@ public static class WechatWorkClientExtensions
 
         // Each part fetches its token separately, so during a long upload a part sent after the
         // cached token expires gets a freshly requested token instead of the first one.
-        var data = await weDriveApi.UploadFilePartAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.UploadFilePartAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -342,9 +312,7 @@ public static class WechatWorkClientExtensions
 
         // Closes the chunked sequence begun by WeDriveUploadFileInitAsync; the wrapper does not
         // check that any parts were sent first.
-        var data = await weDriveApi.UploadFileFinishAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.UploadFileFinishAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -361,9 +329,7 @@ public static class WechatWorkClientExtensions
 
         // The response holds a download link plus a cookie name and value, not the file bytes;
         // fetching the content over HTTP is left to the caller.
-        var data = await weDriveApi.DownloadFileAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.DownloadFileAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -379,9 +345,7 @@ public static class WechatWorkClientExtensions
         string accessToken = await client.GetAccessTokenAsync(cancellationToken);
 
         // CreateFileResponse carries the new file's id and an edit URL, both nullable strings.
-        var data = await weDriveApi.CreateFileAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.CreateFileAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -398,9 +362,7 @@ public static class WechatWorkClientExtensions
 
         // Unlike the space rename, which returns DefaultResponse, a file rename returns its own
         // RenameFileResponse type.
-        var data = await weDriveApi.RenameFileAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.RenameFileAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -417,9 +379,7 @@ public static class WechatWorkClientExtensions
 
         // One wrapper serves both move and copy; which one happens is decided by the request
         // object, not here.
-        var data = await weDriveApi.MoveFileAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.MoveFileAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -436,9 +396,7 @@ public static class WechatWorkClientExtensions
 
         // Deletion returns only a DefaultResponse, so nothing here reports which files were
         // actually removed.
-        var data = await weDriveApi.DeleteFileAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.DeleteFileAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -455,9 +413,7 @@ public static class WechatWorkClientExtensions
 
         // FileInfo in the response is nullable, so a reply without a file_info field deserializes
         // with FileInfo left null under either JSON library.
-        var data = await weDriveApi.GetFileInfoAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.GetFileInfoAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -473,9 +429,7 @@ public static class WechatWorkClientExtensions
         string accessToken = await client.GetAccessTokenAsync(cancellationToken);
 
         // File-level counterpart of the space ACL calls, with its own request type.
-        var data = await weDriveApi.AddFileAclAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.AddFileAclAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -492,9 +446,7 @@ public static class WechatWorkClientExtensions
 
         // Removes file grants that WeDriveAddFileAclAsync added; WeDriveGetFilePermissionAsync can
         // read the list afterwards to confirm the change.
-        var data = await weDriveApi.DeleteFileAclAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.DeleteFileAclAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -511,9 +463,7 @@ public static class WechatWorkClientExtensions
 
         // General file settings; security settings go through WeDriveSettingFileSecureAsync, which
         // takes a different request type and calls a different API method.
-        var data = await weDriveApi.SettingFileAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.SettingFileAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -529,9 +479,7 @@ public static class WechatWorkClientExtensions
         string accessToken = await client.GetAccessTokenAsync(cancellationToken);
 
         // Produces a file or folder share link, returned as ShareFileResponse.
-        var data = await weDriveApi.ShareFileAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.ShareFileAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -547,9 +495,7 @@ public static class WechatWorkClientExtensions
         string accessToken = await client.GetAccessTokenAsync(cancellationToken);
 
         // Reads the member permission list that the file ACL add and delete calls change.
-        var data = await weDriveApi.GetFilePermissionAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.GetFilePermissionAsync(accessToken, request, cancellationToken);
     }
 
     /// <summary>
@@ -566,9 +512,7 @@ public static class WechatWorkClientExtensions
 
         // Security-setting counterpart of WeDriveSettingFileAsync; like every wrapper here, it
         // adds only the token and passes the result back untouched.
-        var data = await weDriveApi.SettingFileSecureAsync(accessToken, request, cancellationToken);
-
-        return data;
+        return await weDriveApi.SettingFileSecureAsync(accessToken, request, cancellationToken);
     }
 
     #endregion 文件操作
